@@ -2,7 +2,7 @@
 # Builds the tool, then runs it in fresh copies of the stand-in game folder and checks what it did.
 cd "$(dirname "$0")/.." || exit 1
 dotnet build src -c Release -nologo -v q || exit 1
-root=$PWD passed=0 failed=0 tmp=$(mktemp -d)
+passed=0 failed=0 tmp=$(mktemp -d)
 trap 'rm -rf "$tmp"' EXIT
 
 check() { # check NAME CONDITION...
@@ -11,7 +11,7 @@ check() { # check NAME CONDITION...
 
 # run [FILE_TO_REMOVE]: a fresh game folder with the build output in it, the tool run there
 run() {
-    dir=$(mktemp -d -p "$tmp") && cp -r "$root"/stubs/game/. "$root"/src/bin/Release/net48/. "$dir" && rm -f "$dir/${1:-none}"
+    dir=$(mktemp -d -p "$tmp") && cp -r stubs/game/. src/bin/Release/net48/. "$dir" && rm -f "$dir/${1:-none}"
     out=$(cd "$dir" && printf 'x\n' | MONO_IOMAP=all timeout 60 mono Program.exe 2>&1); rc=$?
 }
 
