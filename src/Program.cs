@@ -66,21 +66,21 @@ namespace Roblox_Modder
             }
             // These start with a separator so that plain concatenation with the working directory
             // forms a full path.
-            string file1 = @"\content\textures\loading\robloxTilt.png";
-            string file2 = @"\content\textures\loading\robloxTiltRed.png";
-            string file3 = @"\content\sounds\uuhhh.mp3";
+            string loadingImage = @"\content\textures\loading\robloxTilt.png";
+            string loadingImageRed = @"\content\textures\loading\robloxTiltRed.png";
+            string deathSound = @"\content\sounds\uuhhh.mp3";
             // All paths resolve against the current working directory, not the executable's
             // folder, so the tool must be started from inside the game folder.
             string modderpath = Directory.GetCurrentDirectory();
             // File.Copy throws if the destination already exists, so each target is deleted first.
             // File.Delete does nothing for a missing file, but a missing content folder makes the
             // copy below throw.
-            File.Delete(modderpath + file3);
-            File.Delete(modderpath + file2);
-            File.Delete(modderpath + file1);
-            File.Copy("Death.mp3", modderpath + file3);
-            File.Copy("robux.png", modderpath + file2);
-            File.Copy("robux.png", modderpath + file1);
+            File.Delete(modderpath + deathSound);
+            File.Delete(modderpath + loadingImageRed);
+            File.Delete(modderpath + loadingImage);
+            File.Copy("Death.mp3", modderpath + deathSound);
+            File.Copy("robux.png", modderpath + loadingImageRed);
+            File.Copy("robux.png", modderpath + loadingImage);
             // The copies have already finished here. The "Copying" and "Installing" screens that
             // follow are timed messages only, shown for 250 ms each.
             System.Threading.Thread.Sleep(250);
